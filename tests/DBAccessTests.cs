@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace QuestDBUtility.Tests
+{
+	public class DBAccessTests
+	{
+		[Fact]
+		public void EmptyTableGivesNoEventsAndForecast()
+		{
+			using ( StandIn server = new StandIn() )
+			{
+				DBAccess.SDBInformation info = new DBAccess.SDBInformation();
+				new DBAccess().GetDBInformation( ref info, 60 );
+				Assert.Equal( 0, info.m_nEventsCount );
+				Assert.Equal( 0.0, info.m_dEventPerMonth );
+				Assert.True( info.m_bIsPrognose );
+			}
+		}
+
+		[Fact]
+		public void RestoreFromFileThatIsNotBackupFailsWithServerMessage()
+		{
+			string strFile = Path.GetTempFileName();
+			File.WriteAllText( strFile, "not a backup\n" );
+			try
+			{
+				using ( StandIn server = new StandIn() )
+				{
+					server.WriteEventsOver( 3, 2 );
+					SqlException error = Assert.Throws<SqlException>( delegate { new DBAccess().RestoreDatabase( strFile, 60 ); } );
+					Assert.Equal( 3241, error.Number );
+					Assert.Contains( "incorrectly formed", error.Message );
+					Assert.Equal( 3, server.ReadEvents().Length );
+				}
+			}
+			finally
+			{
+				File.Delete( strFile );
+			}
+		}
+
+		[Fact]
+		public void KillQuestConnectionsWaitsForRootSessionsToClose()
+		{
+			using ( StandIn server = new StandIn() )
+			{
+				SqlConnection conRoot = new SqlConnection( "server=127.0.0.1,14339;Database=Quest;User ID=root;Password=root-password;Pooling=False" );
+				conRoot.Open();
+				Thread closer = new Thread( delegate() { Thread.Sleep( 1000 ); conRoot.Close(); } );
+				Stopwatch watch = Stopwatch.StartNew();
+				closer.Start();
+				new DBAccess().KillQuestConnections();
+				Assert.True( watch.ElapsedMilliseconds >= 900 );
+				Assert.Equal( ConnectionState.Closed, conRoot.State );
+			}
+		}
+
+		[Fact]
+		public void WrongPasswordFailsLogin()
+		{
+			using ( StandIn server = new StandIn() )
+			{
+				server.WriteEventsOver( 3, 400 );
+				DBAccess provider = new DBAccess();
+				provider.SAPassword = "wrong";
+				SqlException error = Assert.Throws<SqlException>( delegate { provider.ClearDatabase( 1, 60 ); } );
+				Assert.Equal( 18456, error.Number );
+				Assert.Contains( "Login failed for user 'sa'.", error.Message );
+				Assert.Equal( 3, server.ReadEvents().Length );
+			}
+		}
+	}
+}

@@ -54,23 +54,26 @@ namespace System.ServiceProcess
 			}
 		}
 
-		// the status as of the last Refresh
+		// the status as of the last Refresh; a service that is not installed throws
 		public ServiceControllerStatus Status
 		{
 			get
 			{
 				if ( !m_bStatusRead )
-					Refresh();
+				{
+					if ( !File.Exists( StatusFile ) )
+						throw new InvalidOperationException( "Service " + m_strServiceName + " was not found on computer '.'." );
+					m_Status = (ServiceControllerStatus)Enum.Parse( typeof( ServiceControllerStatus ), File.ReadAllText( StatusFile ).Trim() );
+					m_bStatusRead = true;
+				}
 				return m_Status;
 			}
 		}
 
+		// the next read of Status reads the file again
 		public void Refresh()
 		{
-			if ( !File.Exists( StatusFile ) )
-				throw new InvalidOperationException( "Service " + m_strServiceName + " was not found on computer '.'." );
-			m_Status = (ServiceControllerStatus)Enum.Parse( typeof( ServiceControllerStatus ), File.ReadAllText( StatusFile ).Trim() );
-			m_bStatusRead = true;
+			m_bStatusRead = false;
 		}
 
 		public void Start()
@@ -86,13 +89,14 @@ namespace System.ServiceProcess
 		private void WriteStatus( ServiceControllerStatus status )
 		{
 			Refresh();
-			File.WriteAllText( StatusFile, status.ToString() );
+			if ( Status != status )
+				File.WriteAllText( StatusFile, status.ToString() );
 		}
 
 		public void WaitForStatus( ServiceControllerStatus desiredStatus )
 		{
 			Refresh();
-			while ( m_Status != desiredStatus )
+			while ( Status != desiredStatus )
 			{
 				Thread.Sleep( 100 );
 				Refresh();

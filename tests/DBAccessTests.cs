@@ -24,28 +24,6 @@ namespace QuestDBUtility.Tests
 		}
 
 		[Fact]
-		public void RestoreFromFileThatIsNotBackupFailsWithServerMessage()
-		{
-			string strFile = Path.GetTempFileName();
-			File.WriteAllText( strFile, "not a backup\n" );
-			try
-			{
-				using ( StandIn server = new StandIn() )
-				{
-					server.WriteEventsOver( 3, 2 );
-					SqlException error = Assert.Throws<SqlException>( delegate { new DBAccess().RestoreDatabase( strFile, 60 ); } );
-					Assert.Equal( 3241, error.Number );
-					Assert.Contains( "incorrectly formed", error.Message );
-					Assert.Equal( 3, server.ReadEvents().Length );
-				}
-			}
-			finally
-			{
-				File.Delete( strFile );
-			}
-		}
-
-		[Fact]
 		public void KillQuestConnectionsWaitsForRootSessionsToClose()
 		{
 			using ( StandIn server = new StandIn() )

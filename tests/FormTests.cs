@@ -140,6 +140,31 @@ namespace QuestDBUtility.Tests
 		}
 
 		[Fact]
+		public void RestoreFromFileThatIsNotBackupShowsServerMessage()
+		{
+			string strFile = Path.GetTempFileName();
+			File.WriteAllText( strFile, "not a backup\n" );
+			try
+			{
+				using ( StandIn server = new StandIn() )
+				using ( MainWindow window = new MainWindow() )
+				{
+					server.WriteEventsOver( 3, 2 );
+					window.ClickTask( "navBarItemRestoreDB" );
+					window.Find<TextBox>( "textBoxRestorePath" ).Text = strFile;
+					List<string> aTexts = window.Click( "buttonRestore", OK, Yes, OK );
+					Assert.Equal( "Не удалось восстановить Базу Данных.\nПоказать полный текст ошибки?", aTexts[1] );
+					Assert.Contains( "is incorrectly formed", aTexts[2] );
+					Assert.Equal( 3, server.ReadEvents().Length );
+				}
+			}
+			finally
+			{
+				File.Delete( strFile );
+			}
+		}
+
+		[Fact]
 		public void BackupAndRestorePathsAreChecked()
 		{
 			string strBackup = Path.GetTempFileName();

@@ -25,4 +25,7 @@ fi
 # mono named after it: its check for a copy already running then finds it, as on Windows.
 bin=src/bin/Debug/net48
 [ -x "$bin/QuestDBUtility" ] || cp "$(readlink -f "$(command -v mono)")" "$bin/QuestDBUtility"
+# Mono keeps the entries that each job writes to the event log only where MONO_EVENTLOG_TYPE says:
+# here its file store, one file an entry under eventlog/Application/.
+export MONO_EVENTLOG_TYPE=${MONO_EVENTLOG_TYPE:-local:$PWD/eventlog}
 MONO_IOMAP=all exec "$bin/QuestDBUtility" "$bin/QuestDBUtility.exe"

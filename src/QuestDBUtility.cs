@@ -1557,6 +1557,7 @@ namespace QuestDBUtility
 			} while (!createNew);
 			// The mutex only served as a probe, so it is released at once and the server can take
 			// it again after a restart.
+			mutex.ReleaseMutex();
 			mutex.Close();
 			Thread.Sleep(500);
 	
@@ -1588,8 +1589,8 @@ namespace QuestDBUtility
 			// Получите текущий истанс и его имя
 			Process currentProcess	= Process.GetCurrentProcess();
 
-			// Получите имена всех запущенных процессов
-			Process[] allProcesses	= Process.GetProcesses();
+			// Получите все запущенные процессы с тем же именем
+			Process[] allProcesses	= Process.GetProcessesByName( currentProcess.ProcessName );
 			
 			// сравним имена процессов
 			foreach( Process procInList in allProcesses )

@@ -98,45 +98,52 @@ namespace QuestDBUtility.Tests
 		}
 
 		[Fact]
-		public void BackupThenRestoreBringsBackEventsAndRestartsService()
+		public void BackupThenTwoRestoresBringBackEventsAndRestartService()
 		{
-			string strBackup = Path.Combine( Path.GetTempPath(), Guid.NewGuid().ToString( "N" ) + ".bak" );
-			string strService = Path.Combine( Path.GetTempPath(), "services", "Quest2LogicService" );
-			Directory.CreateDirectory( Path.GetDirectoryName( strService ) );
-			File.WriteAllText( strService, "Running" );
-			try
+			TimeLimit.Run( 60, delegate()
 			{
-				using ( StandIn server = new StandIn() )
-				using ( MainWindow window = new MainWindow() )
+				string strBackup = Path.Combine( Path.GetTempPath(), Guid.NewGuid().ToString( "N" ) + ".bak" );
+				string strService = Path.Combine( Path.GetTempPath(), "services", "Quest2LogicService" );
+				Directory.CreateDirectory( Path.GetDirectoryName( strService ) );
+				File.WriteAllText( strService, "Running" );
+				try
 				{
-					server.WriteEventsOver( 5, 10 );
-					string[] astrBackedUp = server.ReadEvents();
-					window.ClickTask( "navBarItemBackupDB" );
-					window.Find<TextBox>( "textBoxBackupPath" ).Text = strBackup;
-					Assert.Equal( new string[] { "Создание резервной копии выполнено успешно." }, window.Click( "buttonBackup", OK ).ToArray() );
-
-					server.WriteEvents( DateTime.Now );
-					File.WriteAllText( server.UsersFile, "dbo,sa,db_owner\n" );
-					window.ClickTask( "navBarItemRestoreDB" );
-					window.Find<TextBox>( "textBoxRestorePath" ).Text = strBackup;
-					string strServiceDuringRestore = null;
-					List<string> aTexts = window.Click( "buttonRestore", OK, (Func<Form, DialogResult>)delegate( Form dialog )
+					using ( StandIn server = new StandIn() )
+					using ( MainWindow window = new MainWindow() )
 					{
-						strServiceDuringRestore = File.ReadAllText( strService );
-						return OK;
-					} );
-					Assert.Equal( "Восстановление выполнено успешно.", aTexts[1] );
-					Assert.Equal( astrBackedUp, server.ReadEvents() );
-					Assert.Contains( "root,root,db_owner", File.ReadAllLines( server.UsersFile ) );
-					Assert.Equal( "Stopped", strServiceDuringRestore );
-					Assert.Equal( "Running", File.ReadAllText( strService ) );
+						server.WriteEventsOver( 5, 10 );
+						string[] astrBackedUp = server.ReadEvents();
+						window.ClickTask( "navBarItemBackupDB" );
+						window.Find<TextBox>( "textBoxBackupPath" ).Text = strBackup;
+						Assert.Equal( new string[] { "Создание резервной копии выполнено успешно." }, window.Click( "buttonBackup", OK ).ToArray() );
+
+						window.ClickTask( "navBarItemRestoreDB" );
+						window.Find<TextBox>( "textBoxRestorePath" ).Text = strBackup;
+						// the second restore in one window finds the logic server's mutex free again
+						for ( int nRestore = 0; nRestore < 2; nRestore++ )
+						{
+							server.WriteEvents( DateTime.Now );
+							File.WriteAllText( server.UsersFile, "dbo,sa,db_owner\n" );
+							string strServiceDuringRestore = null;
+							List<string> aTexts = window.Click( "buttonRestore", OK, (Func<Form, DialogResult>)delegate( Form dialog )
+							{
+								strServiceDuringRestore = File.ReadAllText( strService );
+								return OK;
+							} );
+							Assert.Equal( "Восстановление выполнено успешно.", aTexts[1] );
+							Assert.Equal( astrBackedUp, server.ReadEvents() );
+							Assert.Contains( "root,root,db_owner", File.ReadAllLines( server.UsersFile ) );
+							Assert.Equal( "Stopped", strServiceDuringRestore );
+							Assert.Equal( "Running", File.ReadAllText( strService ) );
+						}
+					}
 				}
-			}
-			finally
-			{
-				File.Delete( strService );
-				File.Delete( strBackup );
-			}
+				finally
+				{
+					File.Delete( strService );
+					File.Delete( strBackup );
+				}
+			} );
 		}
 
 		[Fact]

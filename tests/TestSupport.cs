@@ -4,6 +4,8 @@ using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using SqlServerStandIn;
 using Xunit;
@@ -70,7 +72,7 @@ namespace QuestDBUtility.Tests
 	{
 		public List<string> m_aTexts = new List<string>();
 		private Queue<Func<Form, DialogResult>> m_Answers = new Queue<Func<Form, DialogResult>>();
-		private Timer m_Timer = new Timer();
+		private System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer();
 
 		public DialogAnswers( params object[] aAnswers )
 		{
@@ -106,6 +108,42 @@ namespace QuestDBUtility.Tests
 		{
 			m_Timer.Stop();
 			m_Timer.Dispose();
+		}
+	}
+
+	// runs a test's steps in a thread of their own and aborts them past the time limit, so that a
+	// hung handler fails its test and does not stall the run (on the runner's threads Mono defers
+	// the abort for good)
+	public static class TimeLimit
+	{
+		public static void Run( int nSeconds, ThreadStart steps )
+		{
+			Exception failure = null;
+			Thread thread = new Thread( delegate()
+			{
+				try
+				{
+					steps();
+				}
+				catch ( ThreadAbortException )
+				{
+					Thread.ResetAbort();
+					failure = new TimeoutException( "The test did not end in " + nSeconds + " s." );
+				}
+				catch ( Exception exception )
+				{
+					failure = exception;
+				}
+			} );
+			thread.Start();
+			if ( !thread.Join( nSeconds * 1000 ) )
+			{
+				thread.Abort();
+				if ( !thread.Join( 10000 ) )
+					throw new TimeoutException( "The test did not end in " + nSeconds + " s and could not be aborted." );
+			}
+			if ( failure != null )
+				ExceptionDispatchInfo.Capture( failure ).Throw();
 		}
 	}
 

@@ -423,9 +423,9 @@ namespace QuestDBUtility
 				
 				// wait while any 'root' connections remain
 				cmdQuery.CommandText = strConnectionsQuery;
-				// Polls every 500 ms until no 'root' session is open on the database named 'Quest'
-				// (a literal, not the configured name). There is no time limit, and any error ends
-				// the wait silently through the outer catch.
+				// Kills the 'root' sessions open on the database named 'Quest' (a literal, not the
+				// configured name) and polls every 500 ms until none is left. Any error ends the
+				// wait silently through the outer catch.
 				while(true)
 				{
 					SqlDataReader reader = cmdQuery.ExecuteReader();
@@ -448,6 +448,12 @@ namespace QuestDBUtility
 					if(acreateddID.Count == 0)
 					{
 						break;
+					}
+					foreach(string strID in acreateddID)
+					{
+						SqlCommand cmdKill = new SqlCommand("exec('kill ' + @spid)", conQuest);
+						cmdKill.Parameters.AddWithValue("@spid", strID);
+						cmdKill.ExecuteNonQuery();
 					}
 					Thread.Sleep(500);
 				}

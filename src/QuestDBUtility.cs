@@ -1549,6 +1549,9 @@ namespace QuestDBUtility
 					try
 					{
 							mutex = new Mutex(true, "Pribeza.Quest2.LogicServer", out createNew);
+							// a handle to the mutex that is still held is closed, or it keeps the mutex alive
+							if (!createNew)
+								mutex.Close();
 					}
 					catch (Exception)
 					{
@@ -1624,9 +1627,11 @@ namespace QuestDBUtility
 			// swallowed so logging never hides the result of the operation.
 			try
 			{
-				EventLog log = new EventLog();
-				log.Source = "QUEST II Database utility";
-				log.WriteEntry( strMessage, EventType );
+				using ( EventLog log = new EventLog() )
+				{
+					log.Source = "QUEST II Database utility";
+					log.WriteEntry( strMessage, EventType );
+				}
 			}
 			catch ( Exception )
 			{

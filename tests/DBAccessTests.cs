@@ -1,9 +1,5 @@
 using System;
-using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
-using System.IO;
-using System.Threading;
 using Xunit;
 
 namespace QuestDBUtility.Tests
@@ -24,18 +20,14 @@ namespace QuestDBUtility.Tests
 		}
 
 		[Fact]
-		public void KillQuestConnectionsWaitsForRootSessionsToClose()
+		public void KillQuestConnectionsEndsRootSessions()
 		{
 			using ( StandIn server = new StandIn() )
+			using ( SqlConnection conRoot = new SqlConnection( "server=127.0.0.1,14339;Database=Quest;User ID=root;Password=root-password;Pooling=False" ) )
 			{
-				SqlConnection conRoot = new SqlConnection( "server=127.0.0.1,14339;Database=Quest;User ID=root;Password=root-password;Pooling=False" );
 				conRoot.Open();
-				Thread closer = new Thread( delegate() { Thread.Sleep( 1000 ); conRoot.Close(); } );
-				Stopwatch watch = Stopwatch.StartNew();
-				closer.Start();
-				new DBAccess().KillQuestConnections();
-				Assert.True( watch.ElapsedMilliseconds >= 900 );
-				Assert.Equal( ConnectionState.Closed, conRoot.State );
+				TimeLimit.Run( 30, delegate() { new DBAccess().KillQuestConnections(); } );
+				Assert.Throws<SqlException>( delegate { new SqlCommand( "select COUNT(*) as EventsCount from Events", conRoot ).ExecuteScalar(); } );
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -124,6 +125,18 @@ namespace QuestDBUtility.Tests
 						{
 							server.WriteEvents( DateTime.Now );
 							File.WriteAllText( server.UsersFile, "dbo,sa,db_owner\n" );
+							// the logic server still holds its mutex for a second after its service stopped
+							ManualResetEvent held = new ManualResetEvent( false );
+							new Thread( delegate()
+							{
+								using ( Mutex mutex = new Mutex( true, "Pribeza.Quest2.LogicServer" ) )
+								{
+									held.Set();
+									Thread.Sleep( 1000 );
+									mutex.ReleaseMutex();
+								}
+							} ).Start();
+							held.WaitOne();
 							string strServiceDuringRestore = null;
 							List<string> aTexts = window.Click( "buttonRestore", OK, (Func<Form, DialogResult>)delegate( Form dialog )
 							{

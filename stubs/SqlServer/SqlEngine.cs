@@ -47,6 +47,7 @@ namespace SqlServerStandIn
 		string Login { get; }
 		string Database { get; }
 		bool IsAlive();
+		void Kill();
 	}
 
 	public class SqlEngine
@@ -110,6 +111,12 @@ namespace SqlServerStandIn
 		//----------- statements ---------------
 		public SqlResult Execute( ISqlSession session, string strQuery )
 		{
+			return Execute( session, strQuery, new Hashtable() );
+		}
+
+		// aVariables: the values of the statement's parameters by name, "@name"
+		public SqlResult Execute( ISqlSession session, string strQuery, Hashtable aVariables )
+		{
 			string strStatement = strQuery.Trim().TrimEnd( ';' ).Trim();
 			lock ( this )
 			{
@@ -136,6 +143,10 @@ namespace SqlServerStandIn
 					return AddUser( session.Database, Literal( match, 1 ), Literal( match, 2 ), Literal( match, 3 ) );
 				if ( ( match = Parse( strStatement, @"select\s+spid\s*,\s*loginame\s+from\s+master\.dbo\.sysprocesses\s+where\s+dbid\s*=\s*db_id\s*\(\s*" + c_strLiteral + @"\s*\)\s+and\s+loginame\s*=\s*" + c_strLiteral ) ) != null )
 					return Processes( Literal( match, 1 ), Literal( match, 2 ) );
+				if ( ( match = Parse( strStatement, @"exec\s*\(\s*((?:" + c_strLiteral + @"|@\w+)(?:\s*\+\s*(?:" + c_strLiteral + @"|@\w+))*)\s*\)" ) ) != null )
+					return Execute( session, Concatenation( match.Groups[1].Value, aVariables ), aVariables );
+				if ( ( match = Parse( strStatement, @"kill\s+(\d+)" ) ) != null )
+					return Kill( session, Int32.Parse( match.Groups[1].Value ) );
 			}
 			throw new SqlServerException( 102, String.Format( "This server does not execute the statement: {0}", strStatement ) );
 		}
@@ -149,6 +160,22 @@ namespace SqlServerStandIn
 		private static string Literal( Match match, int nGroup )
 		{
 			return match.Groups[nGroup].Value.Replace( "''", "'" );
+		}
+
+		// the string that literals and string variables joined by '+' make
+		private static string Concatenation( string strExpression, Hashtable aVariables )
+		{
+			StringBuilder sbValue = new StringBuilder();
+			foreach ( Match term in Regex.Matches( strExpression, c_strLiteral + @"|@\w+" ) )
+			{
+				if ( term.Value.StartsWith( "'" ) )
+					sbValue.Append( Literal( term, 1 ) );
+				else if ( aVariables.ContainsKey( term.Value.ToLower() ) )
+					sbValue.Append( aVariables[term.Value.ToLower()] );
+				else
+					throw new SqlServerException( 137, String.Format( "Must declare the scalar variable \"{0}\".", term.Value ) );
+			}
+			return sbValue.ToString();
 		}
 
 		//----------- table Events ---------------
@@ -275,6 +302,20 @@ namespace SqlServerStandIn
 			}
 			result.m_nRowCount = result.m_aRows.Count;
 			return result;
+		}
+
+		private SqlResult Kill( ISqlSession killingSession, int nSpid )
+		{
+			foreach ( ISqlSession session in m_aSessions )
+			{
+				if ( session.Spid != nSpid || !session.IsAlive() )
+					continue;
+				if ( session == killingSession )
+					throw new SqlServerException( 6104, "Cannot use KILL to kill your own process." );
+				session.Kill();
+				return new SqlResult();
+			}
+			throw new SqlServerException( 6106, String.Format( "Process ID {0} is not an active process ID.", nSpid ) );
 		}
 
 		//----------- backup devices ---------------

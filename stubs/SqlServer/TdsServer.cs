@@ -1,9 +1,11 @@
 // Stand-in for Microsoft SQL Server, which these machines cannot run. It listens on the address
 // and port of the program's setting "Server" (a start argument may change the port) and speaks
 // enough TDS 7.4 for System.Data.SqlClient: PRELOGIN without encryption, LOGIN7 for the logins
-// 'sa' and 'root', and SQL batches, which SqlEngine executes on the data folder.
+// 'sa' and 'root', SQL batches, and sp_executesql calls with string parameters; SqlEngine executes
+// their statements on the data folder.
 //   usage: SqlServer.exe <data folder> <sa password> <root password> [port]
 using System;
+using System.Collections;
 using System.Configuration;
 using System.IO;
 using System.Net;
@@ -78,6 +80,9 @@ namespace SqlServerStandIn
 	public class TdsSession : ISqlSession
 	{
 		private const byte c_nSqlBatch = 0x01;
+		private const byte c_nRpc = 0x03;
+		private const int c_nExecuteSql = 10;
+		private const byte c_nDoneProc = 0xFE;
 		private const byte c_nAttention = 0x06;
 		private const byte c_nLogin7 = 0x10;
 		private const byte c_nPreLogin = 0x12;
@@ -119,6 +124,20 @@ namespace SqlServerStandIn
 			}
 		}
 
+		// KILL: the connection is shut, which ends its session
+		public void Kill()
+		{
+			try
+			{
+				m_Client.Client.Shutdown( SocketShutdown.Both );
+			}
+			catch ( Exception )
+			{
+				// already closed
+			}
+			m_Client.Close();
+		}
+
 		public void Run()
 		{
 			try
@@ -136,6 +155,8 @@ namespace SqlServerStandIn
 					}
 					else if ( nType == c_nSqlBatch )
 						Send( OnSqlBatch( abMessage ) );
+					else if ( nType == c_nRpc )
+						Send( OnRpc( abMessage ) );
 					else if ( nType == c_nAttention )
 						Send( Done( 0x20, 0, 0 ) );
 					else
@@ -314,14 +335,67 @@ namespace SqlServerStandIn
 			// ALL_HEADERS come first, their total length in their first 4 bytes
 			int nHeaders = BitConverter.ToInt32( abBatch, 0 );
 			string strQuery = Encoding.Unicode.GetString( abBatch, nHeaders, abBatch.Length - nHeaders );
+			return Reply( strQuery, new Hashtable(), false );
+		}
+
+		//----------- RPC ---------------
+		// sp_executesql: the statement, the declaration of its parameters, then their values, each
+		// an NVARCHAR of up to 4000 characters
+		private byte[] OnRpc( byte[] abRpc )
+		{
+			int nOffset = BitConverter.ToInt32( abRpc, 0 );
+			if ( BitConverter.ToUInt16( abRpc, nOffset ) != 0xFFFF || BitConverter.ToUInt16( abRpc, nOffset + 2 ) != c_nExecuteSql )
+				return Concat( Errors( new SqlServerException( 2812, "This server executes no stored procedure but sp_executesql." ) ), ProcDone( 0x02 ) );
+			// the procedure's id, then its option flags
+			nOffset += 6;
+			ArrayList aValues = new ArrayList();
+			Hashtable aVariables = new Hashtable();
+			while ( nOffset < abRpc.Length )
+			{
+				string strName = Encoding.Unicode.GetString( abRpc, nOffset + 1, abRpc[nOffset] * 2 );
+				nOffset += 1 + abRpc[nOffset] * 2;
+				// status flags, then the type, its maximum length and collation
+				byte nType = abRpc[nOffset + 1];
+				int nMaxLength = BitConverter.ToUInt16( abRpc, nOffset + 2 );
+				nOffset += 9;
+				if ( nType != 0xE7 || nMaxLength == 0xFFFF )
+					return Concat( Errors( new SqlServerException( 8016, String.Format( "Parameter {0} ({1}): this server takes NVARCHAR values up to 4000 characters only.", aValues.Count + 1, strName ) ) ), ProcDone( 0x02 ) );
+				string strValue = ReadUShortText( abRpc, ref nOffset );
+				aValues.Add( strValue );
+				if ( strName != "" )
+					aVariables[strName.ToLower()] = strValue;
+			}
+			return Reply( (string)aValues[0], aVariables, true );
+		}
+
+		private static string ReadUShortText( byte[] abData, ref int nOffset )
+		{
+			int nLength = BitConverter.ToUInt16( abData, nOffset );
+			nOffset += 2;
+			if ( nLength == 0xFFFF )
+				return null;
+			nOffset += nLength;
+			return Encoding.Unicode.GetString( abData, nOffset - nLength, nLength );
+		}
+
+		private static byte[] ProcDone( int nStatus )
+		{
+			byte[] abDone = Done( nStatus, 0, 0 );
+			abDone[0] = c_nDoneProc;
+			return abDone;
+		}
+
+		// the tokens that answer a statement: a batch's end with DONE, an RPC's with DONEPROC
+		private byte[] Reply( string strQuery, Hashtable aVariables, bool bProcedure )
+		{
 			SqlResult result;
 			try
 			{
-				result = m_Engine.Execute( this, strQuery );
+				result = m_Engine.Execute( this, strQuery, aVariables );
 			}
 			catch ( SqlServerException error )
 			{
-				return Concat( Errors( error ), Done( 0x02, 0, 0 ) );
+				return Concat( Errors( error ), bProcedure ? ProcDone( 0x02 ) : Done( 0x02, 0, 0 ) );
 			}
 
 			MemoryStream reply = new MemoryStream();
@@ -372,6 +446,8 @@ namespace SqlServerStandIn
 			}
 			// DONE with DONE_COUNT where the statement counts rows
 			byte[] abDone = result.m_nRowCount >= 0 ? Done( 0x10, 0xC1, result.m_nRowCount ) : Done( 0x00, 0, 0 );
+			if ( bProcedure )
+				abDone[0] = c_nDoneProc;
 			reply.Write( abDone, 0, abDone.Length );
 			return reply.ToArray();
 		}

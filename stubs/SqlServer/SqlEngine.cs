@@ -109,11 +109,6 @@ namespace SqlServerStandIn
 		}
 
 		//----------- statements ---------------
-		public SqlResult Execute( ISqlSession session, string strQuery )
-		{
-			return Execute( session, strQuery, new Hashtable() );
-		}
-
 		// aVariables: the values of the statement's parameters by name, "@name"
 		public SqlResult Execute( ISqlSession session, string strQuery, Hashtable aVariables )
 		{

@@ -360,12 +360,12 @@ namespace QuestDBUtility
 				try 
 				{
 					strSize = strSize.Trim();
-					System.Globalization.NumberFormatInfo n = new System.Globalization.NumberFormatInfo();
+					System.Globalization.NumberFormatInfo numberFormat = new System.Globalization.NumberFormatInfo();
 					// A fixed "." separator makes the parse independent of the machine culture. A
 					// parse failure yields size 0.
-					n.NumberDecimalSeparator = ".";
-					n.NumberGroupSeparator = "";
-					dDBRawSize = Convert.ToDouble(strSize, n);
+					numberFormat.NumberDecimalSeparator = ".";
+					numberFormat.NumberGroupSeparator = "";
+					dDBRawSize = Convert.ToDouble(strSize, numberFormat);
 				} 
 				catch (Exception) 
 				{
@@ -429,12 +429,12 @@ namespace QuestDBUtility
 				while(true)
 				{
 					SqlDataReader reader = cmdQuery.ExecuteReader();
-					ArrayList acreateddID = new ArrayList();
+					ArrayList aSpids = new ArrayList();
 					try 
 					{
 						while(reader.Read())
 						{
-							acreateddID.Add(reader["spid"].ToString());
+							aSpids.Add(reader["spid"].ToString());
 						}
 					} 
 					catch (Exception error)
@@ -445,11 +445,11 @@ namespace QuestDBUtility
 					{
 						reader.Close();
 					}
-					if(acreateddID.Count == 0)
+					if(aSpids.Count == 0)
 					{
 						break;
 					}
-					foreach(string strID in acreateddID)
+					foreach(string strID in aSpids)
 					{
 						SqlCommand cmdKill = new SqlCommand("exec('kill ' + @spid)", conQuest);
 						cmdKill.Parameters.AddWithValue("@spid", strID);

@@ -348,7 +348,7 @@ namespace QuestDBUtility
 			{
 				nUnitMBPos = RawDBInfo.m_strSize.IndexOf("KB");
 				// For example, "512 KB" gives 512 / 1024 = 0.5 MB.
-				dUnitMultiplyer = (double)(1.0/1024.0);
+				dUnitMultiplyer = 1.0/1024.0;
 			}
 
 			// calculate Quest size
@@ -387,8 +387,8 @@ namespace QuestDBUtility
 
             // Uses 30.5 days per month. For example, 61 days gives 2 months, so 1000 events give
             // 500 per month.
-            double dMonthsCount = (double)RawDBInfo.m_nDaysInterval / 30.5;
-            DBInfo.m_dEventPerMonth = (double)RawDBInfo.m_nEventsCount / dMonthsCount; // average monthly growing
+            double dMonthsCount = RawDBInfo.m_nDaysInterval / 30.5;
+            DBInfo.m_dEventPerMonth = RawDBInfo.m_nEventsCount / dMonthsCount; // average monthly growing
 
             // check if prognose needed
             if(dMonthsCount < 1) 

@@ -1130,7 +1130,7 @@ namespace QuestDBUtility
 			this.button4.Text = resources.GetString("button4.Text");
 			this.button4.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("button4.TextAlign")));
 			this.button4.Visible = ((bool)(resources.GetObject("button4.Visible")));
-			this.button4.Click += new System.EventHandler(this.button1_Click);
+			this.button4.Click += new System.EventHandler(this.button4_Click);
 			// 
 			// saveBackupFileDlg
 			// 
@@ -1651,7 +1651,7 @@ namespace QuestDBUtility
 				CodeProject.Dialog.MsgBox.Show(this, strFullMsg, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void button4_Click(object sender, System.EventArgs e)
 		{
 			// The dialog shares this form's DBProvider instance.
 			Form_SALogin f = new Form_SALogin( DBProvider );

@@ -1489,13 +1489,12 @@ namespace QuestDBUtility
 					labelEventsPerMonth.Text = "Cобытий в месяц (прогноз):";
 				else
 					labelEventsPerMonth.Text = "Событий в месяц:";
-				string strInfo = "";
 				// "#,##0.00" keeps two decimals with group separators from the current culture, so
 				// 1234.5 becomes "1,234.50".
-				strInfo = string.Format( "{0}", DBInfo.m_dSize.ToString("#,##0.00"));textBoxDBSize.Text = strInfo;
-				strInfo = string.Format( "{0}", DBInfo.m_nEventsCount);textBoxEventsCount.Text = strInfo;
+				textBoxDBSize.Text = DBInfo.m_dSize.ToString("#,##0.00");
+				textBoxEventsCount.Text = DBInfo.m_nEventsCount.ToString();
 				// "#,0" rounds to a whole number, so 15432.7 becomes "15,433".
-				strInfo = string.Format( "{0}", DBInfo.m_dEventPerMonth.ToString("#,0"));textBoxEventsPerMonth.Text = strInfo;
+				textBoxEventsPerMonth.Text = DBInfo.m_dEventPerMonth.ToString("#,0");
 			}
 			catch ( Exception exception )
 			{

@@ -21,11 +21,11 @@ namespace QuestDBUtility
 			T_ClearDB,
 			T_BackupDB,
 			T_RestoreDB,
+			T_Information,
 			/// <summary>
 			/// T_None is never selected by the user. It is the initial value, so the first
 			/// ChangeTask call always acts.
 			/// </summary>
-			T_Information,
 			T_None,
 		}
 

@@ -1606,7 +1606,7 @@ namespace QuestDBUtility
 					IntPtr hWnd	= procInList.MainWindowHandle;
 						
 					// Если окно свернуто восстановим состояние окна
-					if( hWnd != (IntPtr)0 )
+					if( hWnd != IntPtr.Zero )
 					{
 						ShowWindow( hWnd, SW_NORMAL );
 						SetForegroundWindow( hWnd );
